@@ -90,14 +90,6 @@ namespace BrateLin
                 xDoc.Load(sr);
 
             XmlNodeList ResultList = xDoc.SelectNodes("//results/param");
-            int childCount = 0;
-            try {
-                // The child count of the first param is used for every param. Extra children of
-                // later params are ignored, and missing ones give a null node whose error the
-                // catch swallows. With no params the count stays 0.
-                childCount = ResultList[0].ChildNodes.Count;
-            }
-            catch (Exception ex) { }
 
             for (int t = 0; t < ResultList.Count; t++) {
                 Result r = new Result();
@@ -114,6 +106,8 @@ namespace BrateLin
                 r.unit = "";
                 r.value = "";
 
+                // Each param is read through all of its own children.
+                int childCount = ResultList[t].ChildNodes.Count;
                 for (int i = 0; i < childCount; i++) {
                     try {
                         if (ResultList[t].ChildNodes[i].LocalName == "name") r.name = ResultList[t].ChildNodes[i].InnerText;

@@ -12,9 +12,9 @@ namespace BrateLin
         }
 
         /// <summary>
-        /// The name is used as a raw XPath step. The first match's first child, normally its text,
-        /// gets the new value. Returns false if nothing matches, the element is empty, or loading
-        /// or saving fails.
+        /// The name is used as a raw XPath step. The first match's text becomes the new value,
+        /// also when the element is empty. Returns false if nothing matches, or loading or saving
+        /// fails.
         /// </summary>
         public bool editValue(string name, string newValue)
         {
@@ -25,7 +25,7 @@ namespace BrateLin
                 XmlNode rootNode = xmlDoc.DocumentElement;
                 XmlNode valueNode = rootNode.SelectSingleNode("descendant::" + name);
 
-                valueNode.FirstChild.Value = newValue;
+                valueNode.InnerText = newValue;
                 xmlDoc.Save(path);
                 return true;
             }

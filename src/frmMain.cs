@@ -13,7 +13,7 @@ namespace BrateLin
 {
     public partial class frmMain : Form
     {
-        private System.Timers.Timer timer;
+        private System.Timers.Timer timer = new System.Timers.Timer();
 
         /*
         * ref: http://stackoverflow.com/questions/16538061/open-file-on-double-click
@@ -67,7 +67,6 @@ namespace BrateLin
             FindXMLFiles();
             log.writeLine("Program started: "+DateTime.Now.ToString());
             firstRun = false;
-            timer = new System.Timers.Timer();
             timer.Elapsed += new System.Timers.ElapsedEventHandler(DisplayTimeEvent);
             timer.Interval = 3000;
             lblPollinginfo.ForeColor = Color.Red;
@@ -137,6 +136,7 @@ namespace BrateLin
                                 if (!firstRun)
                                 {
                                     String result = autoSendtoPrivenor(xml);
+                                    markGridRow(dGrid.Rows[gridRow], result);
                                     notifyIcon1.ShowBalloonTip(5, "", result, ToolTipIcon.Info);
                                 }
 
@@ -340,6 +340,7 @@ namespace BrateLin
                 LabResultReader xml = (LabResultReader)dGrid.CurrentRow.Cells[6].Value;
                 String textResult = privenorSender.sendToPrivenor(xml, idType);
                 lblSend.Text = textResult;
+                markGridRow(dGrid.CurrentRow, textResult);
                 log.writeLine(DateTime.Now.ToString() + ": " + textResult);
             }
             catch (Exception ee)
@@ -648,7 +649,7 @@ namespace BrateLin
                         // prosessoidaan tämä
                         if (ccc == 0)
                         {
-                            path = Application.ExecutablePath.Replace("\\ScilvIPPrivenor.exe", "")+"\\archive\\archive_" + DateTime.Now.ToShortDateString();
+                            path = Path.GetDirectoryName(Application.ExecutablePath)+"\\archive\\archive_" + DateTime.Now.ToShortDateString();
                             if (Directory.Exists(path))
                             {
                                 // kansio on jo olemassa, ei tarvitse luoda
@@ -718,7 +719,7 @@ namespace BrateLin
                 dGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 foreach (DataGridViewRow row in dGrid.Rows)
                 {
-                    if (row.Cells[1].Value.ToString().Contains(txtSearch.Text))
+                    if (Convert.ToString(row.Cells[1].Value).Contains(txtSearch.Text))
                     {
                         row.Selected=true;
                         dGrid.CurrentCell=row.Cells[0];
