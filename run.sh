@@ -31,7 +31,9 @@ case "${1:-}" in
     ;;
   start)
     dotnet build src && dotnet build stubs/Updater -o src/bin/Debug/net48 || exit 1
-    cd src/bin/Debug/net48 && mono ScilvIPPrivenor.exe
+    # Mono under the program's name, so that the second-copy check finds a running copy by it
+    [ -x run/ScilvIPPrivenor ] || cp "$(readlink -f "$(command -v mono)")" run/ScilvIPPrivenor
+    cd src/bin/Debug/net48 && "$top/run/ScilvIPPrivenor" ScilvIPPrivenor.exe
     ;;
   *)
     echo "usage: bash run.sh test|start"; exit 2
