@@ -6,8 +6,9 @@ set -u
 cd "$(dirname "$0")"
 top=$(pwd)
 need=""
-command -v mono >/dev/null || need="$need mono-complete"
-command -v Xvfb >/dev/null || need="$need xvfb"
+for p in mono-complete xvfb; do
+  dpkg -s $p >/dev/null 2>&1 || need="$need $p"
+done
 if [ -n "$need" ]; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need || exit 1
 fi
