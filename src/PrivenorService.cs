@@ -94,12 +94,9 @@ namespace BrateLin
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class tallennaLaboratorioCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
-        private object[] results;
-
         internal tallennaLaboratorioCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
                 base(exception, cancelled, userState)
         {
-            this.results = results;
         }
     }
 

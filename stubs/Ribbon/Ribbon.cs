@@ -218,7 +218,6 @@ namespace System.Windows.Forms
         readonly CheckBox check = new CheckBox { AutoSize = true };
         readonly RadioButton radio = new RadioButton { AutoSize = true };
         bool isChecked;
-        CheckBoxStyle style;
 
         public RibbonCheckBox() : base(new FlowLayoutPanel())
         {
@@ -239,10 +238,9 @@ namespace System.Windows.Forms
 
         public CheckBoxStyle Style
         {
-            get { return style; }
+            get { return Control.Controls.Contains(radio) ? CheckBoxStyle.RadioButton : CheckBoxStyle.CheckBox; }
             set
             {
-                style = value;
                 Control.Controls.Clear();
                 Control.Controls.Add(value == CheckBoxStyle.RadioButton ? (Control)radio : check);
             }
