@@ -12,6 +12,12 @@ done
 if [ -n "$need" ]; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $need || exit 1
 fi
+# Restore and build before http_proxy is set below: NuGet would go through it too
+case "${1:-}" in
+  test) dotnet build tests || exit 1 ;;
+  start) dotnet build src && dotnet build stubs/Updater -o src/bin/Debug/net48 || exit 1 ;;
+  *) echo "usage: bash run.sh test|start"; exit 2 ;;
+esac
 export MONO_IOMAP=all
 mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run "$top/run/updates"
 pids=""
@@ -26,17 +32,13 @@ export UPDATE_DIR="$top/run/updates" http_proxy=http://127.0.0.1:8932 no_proxy=1
 python3 stubs/privenor_service.py 8931 "$SERVICE_PASS" "$SERVICE_STORE" & pids="$pids $!"
 python3 -m http.server 8932 --bind 127.0.0.1 --directory "$UPDATE_DIR" >/dev/null 2>&1 & pids="$pids $!"
 sleep 1
-case "${1:-}" in
+case "$1" in
   test)
-    dotnet test tests
+    dotnet test tests --no-build
     ;;
   start)
-    dotnet build src && dotnet build stubs/Updater -o src/bin/Debug/net48 || exit 1
     # Mono under the program's name, so that the second-copy check finds a running copy by it
     [ -x run/ScilvIPPrivenor ] || cp "$(readlink -f "$(command -v mono)")" run/ScilvIPPrivenor
     cd src/bin/Debug/net48 && "$top/run/ScilvIPPrivenor" ScilvIPPrivenor.exe
-    ;;
-  *)
-    echo "usage: bash run.sh test|start"; exit 2
     ;;
 esac
