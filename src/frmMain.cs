@@ -69,6 +69,7 @@ namespace BrateLin
             firstRun = false;
             timer.Elapsed += new System.Timers.ElapsedEventHandler(DisplayTimeEvent);
             timer.Interval = 3000;
+            timer.SynchronizingObject = this;
             lblPollinginfo.ForeColor = Color.Red;
             panel4.BackColor = Color.Red;
             lblPollinginfo.Text = "Polling Stopped";
@@ -200,6 +201,7 @@ namespace BrateLin
                     lblPollinginfo.Text = lblPollinginfo.Text + ".";
                 }
                     FindXMLFiles();
+                    firstRun = false;
 
             }
             catch (Exception eee)

@@ -258,15 +258,37 @@ namespace BrateLin.Tests
             Assert.Equal(Color.Red, grid.CurrentRow.DefaultCellStyle.BackColor);
         }
 
+        void PumpUntil(Func<bool> done)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
         [Fact]
         public void PollingSendsNewFileWhenConnectionEnabled()
         {
-            TestFiles.WriteConfig(folder, connection: "1");
-            Start();
+            TestFiles.WriteResult(folder, "a.xml", "2026-12-01T08:00:00", "31");
+            TestFiles.WriteConfig(folder, polling: "0", connection: "1");
+            Start().Show();
+            var grid = Field<DataGridView>("dGrid");
             TestFiles.WriteResult(folder, "b.xml", "2026-12-02T08:00:00", "32");
-            form.DisplayTimeEvent(null, null);
+            PumpUntil(() => ResultRows().Length == 2);
             Assert.Contains("tallennettiin", Field<RibbonLabel>("lblSend").Text);
             Assert.Equal(Color.LightGreen, ResultRows()[0].DefaultCellStyle.BackColor);
+
+            grid.CurrentCell = ResultRows()[1].Cells[0];
+            Handler("rbtnSend_Click");
+            Assert.Contains("tallennettiin", Field<RibbonLabel>("lblSend").Text);
+
+            Handler("btnDeleteResults_Click");
+            var polling = Field<Label>("lblPollinginfo");
+            string before = polling.Text;
+            PumpUntil(() => polling.Text != before);
+            TestFiles.WriteResult(folder, "c.xml", "2026-12-03T08:00:00", "33");
+            PumpUntil(() => ResultRows().Length == 1);
+            Assert.Equal(Color.LightGreen, ResultRows()[0].DefaultCellStyle.BackColor);
+            Assert.Equal("33", grid.CurrentRow.Cells[1].Value);
         }
     }
 }
