@@ -604,6 +604,7 @@ namespace BrateLin
         private void txtXMLFolder_TextBoxTextChanged(object sender, EventArgs e)
         {
             dGrid.Rows.Clear();
+            xmlFiles.Clear();
             firstRun = true;
         }
 
@@ -625,6 +626,7 @@ namespace BrateLin
             lblSend.Text = delCount.ToString() + " results deleted";
             firstRun=true;
             dGrid.Rows.Clear();
+            xmlFiles.Clear();
         }
 
         private void autoArchive()

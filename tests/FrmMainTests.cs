@@ -159,12 +159,22 @@ namespace BrateLin.Tests
         {
             string a = TestFiles.WriteResult(folder, "a.xml", "2026-12-01T08:00:00", "111");
             string b = TestFiles.WriteResult(folder, "b.xml", "2026-12-02T08:00:00", "222");
+            string other = TestFiles.WriteResult(Directory.CreateDirectory(Path.Combine(folder, "B")).FullName, "c.xml", "2026-12-03T08:00:00", "333");
             TestFiles.WriteConfig(folder);
             Start();
+            var xmlFolder = Field<RibbonTextBox>("txtXMLFolder");
+            xmlFolder.TextBoxText = Path.Combine(folder, "B");
+            form.DisplayTimeEvent(null, null);
+            xmlFolder.TextBoxText = folder;
+            form.DisplayTimeEvent(null, null);
+            Assert.Equal(2, ResultRows().Length);
             Handler("btnDeleteResults_Click");
             Assert.False(File.Exists(a) || File.Exists(b));
+            Assert.True(File.Exists(other));
             Assert.Equal(0, Field<DataGridView>("dGrid").Rows.Count);
             Assert.Equal("2 results deleted", Field<RibbonLabel>("lblSend").Text);
+            Handler("btnDeleteResults_Click");
+            Assert.Equal("0 results deleted", Field<RibbonLabel>("lblSend").Text);
         }
 
         [Fact]
