@@ -28,7 +28,8 @@ namespace BrateLin
         public List<Result> results = new List<Result>();
 
         public LabResultReader(string path) {
-            reader = XmlReader.Create(path);
+            // The reader is closed also when the file does not read
+            using (reader = XmlReader.Create(path))
             while (reader.Read()) {
                 // Basic info
                 if (!basicInfoFound) {

@@ -166,6 +166,8 @@ namespace BrateLin
                     }
                     catch (Exception)
                     {
+                        // A file that does not read yet, such as one still being written, is read again at the next scan
+                        xmlFiles.Remove(s);
                     }
                 }
             }
@@ -473,9 +475,13 @@ namespace BrateLin
             {
                 LabResultReader xml = (LabResultReader)dGrid.CurrentRow.Cells[6].Value;
                 LabResultWriter writer = new LabResultWriter(xml.xmlPath);
-                xml.patient_no = txtPatientID.Text;
-                writer.editValue("patient-no", txtPatientID.Text);
-                dGrid.CurrentRow.Cells[1].Value = txtPatientID.Text;
+                if (writer.editValue("patient-no", txtPatientID.Text))
+                {
+                    xml.patient_no = txtPatientID.Text;
+                    dGrid.CurrentRow.Cells[1].Value = txtPatientID.Text;
+                }
+                else
+                    MessageBox.Show("Patient no could not be saved to " + xml.xmlPath, "ScilvIPPrivenor", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ee)
             {
@@ -491,7 +497,7 @@ namespace BrateLin
                 WebRequest request = WebRequest.Create("http://updates.labsync.example/scilvip/update_"+version2.ToString()+".zip");
                 request.Timeout = 3000;
                 request.Method = "HEAD";
-                request.GetResponse();
+                request.GetResponse().Close();
             }
             catch
             {
@@ -695,6 +701,7 @@ namespace BrateLin
             {
                 rBtnautostart.Checked = true;
             }
+            key.Close();
         }
 
         private void setAutostart(bool value)
@@ -706,6 +713,7 @@ namespace BrateLin
             }
                 else
                 key.DeleteValue("ScilvIPPrivenor", false);
+            key.Close();
         }
 
         private void rBtnautostart_CheckBoxCheckChanged(object sender, EventArgs e)

@@ -85,7 +85,12 @@ namespace BrateLin.Tests
             TestFiles.WriteResult(folder, "a.xml", "2026-12-01T08:00:00", "111");
             TestFiles.WriteConfig(folder);
             Start();
-            TestFiles.WriteResult(folder, "b.xml", "2026-12-02T08:00:00", "222");
+            string b = TestFiles.WriteResult(folder, "b.xml", "2026-12-02T08:00:00", "222");
+            string whole = File.ReadAllText(b);
+            File.WriteAllText(b, whole.Substring(0, whole.Length / 2));
+            form.DisplayTimeEvent(null, null);
+            Assert.Single(ResultRows());
+            File.WriteAllText(b, whole);
             form.DisplayTimeEvent(null, null);
             Assert.Equal(2, ResultRows().Length);
             Assert.Equal("222", Field<DataGridView>("dGrid").CurrentRow.Cells[1].Value);
