@@ -189,7 +189,6 @@ namespace BrateLin
                 }
                 results.Add(r);
             }
-            reader.Close();
         }
 
         /// <summary>
