@@ -230,7 +230,7 @@ namespace BrateLin
             }
             if (files.Length == 0)
             {
-                string s1 = "<?xml version=\"1.0\" standalone=\"yes\"?>" + Environment.NewLine +
+                string defaultConfig = "<?xml version=\"1.0\" standalone=\"yes\"?>" + Environment.NewLine +
                             "<scil_pnet_settings>" + Environment.NewLine +
                             "<xml_folder>C:\\scil vIP data\\results</xml_folder>" + Environment.NewLine +
                             "<autopolling_disable>0</autopolling_disable>" + Environment.NewLine +
@@ -241,9 +241,9 @@ namespace BrateLin
                             "<language>en</language>" + Environment.NewLine +
                             "<archive_days>30</archive_days>" + Environment.NewLine +
                             "</scil_pnet_settings>";
-                StreamWriter sw1 = System.IO.File.CreateText(Path.Combine(Application.StartupPath, "config.xml"));
-                sw1.WriteLine(s1);
-                sw1.Close();
+                StreamWriter configWriter = System.IO.File.CreateText(Path.Combine(Application.StartupPath, "config.xml"));
+                configWriter.WriteLine(defaultConfig);
+                configWriter.Close();
 
             }
 
@@ -392,8 +392,8 @@ namespace BrateLin
         {
             try
             {
-                int version2 = version+1;
-                string url = "http://updates.labsync.example/scilvip/update_"+version2.ToString()+".zip";
+                int nextVersion = version+1;
+                string url = "http://updates.labsync.example/scilvip/update_"+nextVersion.ToString()+".zip";
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 process.StartInfo.FileName = "ScilvIPPrivenorUpdater.exe";
                 process.StartInfo.Arguments = "scil!update " + url;
@@ -493,8 +493,8 @@ namespace BrateLin
             bool result = true;
             try
             {
-                int version2 = version+1;
-                WebRequest request = WebRequest.Create("http://updates.labsync.example/scilvip/update_"+version2.ToString()+".zip");
+                int nextVersion = version+1;
+                WebRequest request = WebRequest.Create("http://updates.labsync.example/scilvip/update_"+nextVersion.ToString()+".zip");
                 request.Timeout = 3000;
                 request.Method = "HEAD";
                 request.GetResponse().Close();
@@ -617,11 +617,11 @@ namespace BrateLin
         private void btnDeleteResults_Click(object sender, EventArgs e)
         {
             int delCount = 0;
-            foreach (String s2 in xmlFiles)
+            foreach (String s in xmlFiles)
             {
                 try
                 {
-                    File.Delete(s2);
+                    File.Delete(s);
                     delCount++;
                 }
                 catch (Exception ee)
@@ -648,7 +648,7 @@ namespace BrateLin
             try
             {
                 string path = "";
-                int ccc = 0;
+                int movedCount = 0;
                 String[] files = new String[] { };
                 files = Directory.GetFiles(txtXMLFolder.TextBoxText, "*.xml");
 
@@ -657,7 +657,7 @@ namespace BrateLin
                     if (Directory.GetCreationTime(s).AddDays(days) < DateTime.Now)
                     {
                         // prosessoidaan tämä
-                        if (ccc == 0)
+                        if (movedCount == 0)
                         {
                             path = Path.GetDirectoryName(Application.ExecutablePath)+"\\archive\\archive_" + DateTime.Now.ToShortDateString();
                             if (Directory.Exists(path))
@@ -671,11 +671,11 @@ namespace BrateLin
                         }
                         FileInfo fi = new FileInfo(s);
                         fi.MoveTo(path + "\\"+ fi.Name);
-                        ccc=ccc+1;
+                        movedCount=movedCount+1;
                     }
 
                 }
-                log.writeLine(DateTime.Now.ToString() + " moved "+ccc.ToString()+" files to archive.");
+                log.writeLine(DateTime.Now.ToString() + " moved "+movedCount.ToString()+" files to archive.");
             }
             catch (Exception ee)
             {
