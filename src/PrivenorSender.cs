@@ -64,12 +64,7 @@ namespace BrateLin
                 parsedResults.Add(tied);
             }
 
-            TutkimuksenTiedotData[] data = new TutkimuksenTiedotData[parsedResults.Count];
-
-            for (int i = 0; i < parsedResults.Count; i++) {
-                data[i] = parsedResults[i];
-            }
-            return data;
+            return parsedResults.ToArray();
         }
     }
 }

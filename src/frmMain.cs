@@ -112,7 +112,6 @@ namespace BrateLin
 
         private void FindXMLFiles()
         {
-            int scrollPos = 0;
             String[] files = new String[] { };
             try
             {
@@ -152,7 +151,6 @@ namespace BrateLin
                                     fillResultDetails(xml);
                                     dGrid.Rows[gridRow].Selected = true;
                                     dGrid.CurrentCell = dGrid.Rows[gridRow].Cells[0];
-                                    scrollPos = gridRow;
                                     dGrid.FirstDisplayedScrollingRowIndex = dGrid.SelectedCells[0].ColumnIndex; 
                                     dGrid.Focus();
                                     dGrid.Sort(dGrid.Columns[0], ListSortDirection.Descending);
@@ -649,8 +647,7 @@ namespace BrateLin
             {
                 string path = "";
                 int movedCount = 0;
-                String[] files = new String[] { };
-                files = Directory.GetFiles(txtXMLFolder.TextBoxText, "*.xml");
+                String[] files = Directory.GetFiles(txtXMLFolder.TextBoxText, "*.xml");
 
                 foreach (String s in files)
                 {
@@ -709,7 +706,7 @@ namespace BrateLin
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             if (value)
             {
-                key.SetValue("ScilvIPPrivenor", Application.ExecutablePath.ToString());
+                key.SetValue("ScilvIPPrivenor", Application.ExecutablePath);
             }
                 else
                 key.DeleteValue("ScilvIPPrivenor", false);
