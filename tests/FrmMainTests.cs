@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BrateLin.Tests
 {
-    /// <summary>Each job through a real frmMain, with handlers invoked as the UI invokes them.</summary>
+    /// <summary>Each feature through a real frmMain, with handlers invoked as the UI invokes them.</summary>
     public class FrmMainTests : IDisposable
     {
         readonly string folder = TestFiles.NewFolder();

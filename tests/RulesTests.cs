@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BrateLin.Tests
 {
-    /// <summary>The rules that the jobs rest on: result reading, settings and the log.</summary>
+    /// <summary>The rules that the features rest on: result reading, settings and the log.</summary>
     public class RulesTests
     {
         [Fact]
